@@ -19,6 +19,7 @@ namespace Spa24H_Evo
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RadForm2));
             this.radMenuItem1 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuButtonItem1 = new Telerik.WinControls.UI.RadMenuItem();
             this.dataGridView1 = new Telerik.WinControls.UI.RadGridView();
             this.radMenu1 = new Telerik.WinControls.UI.RadMenu();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
@@ -29,11 +30,19 @@ namespace Spa24H_Evo
             // 
             // radMenuItem1
             // 
+            this.radMenuItem1.Items.AddRange(new Telerik.WinControls.RadItem[] {
+            this.radMenuButtonItem1});
             this.radMenuItem1.AccessibleDescription = "Setup";
             this.radMenuItem1.AccessibleName = "Setup";
             this.radMenuItem1.Name = "radMenuItem1";
             this.radMenuItem1.Text = "Setup";
             this.radMenuItem1.Visibility = Telerik.WinControls.ElementVisibility.Visible;
+            // 
+            // radMenuButtonItem1
+            // 
+            this.radMenuButtonItem1.Name = "radMenuButtonItem1";
+            this.radMenuButtonItem1.Text = "Add competitor";
+            this.radMenuButtonItem1.Click += new System.EventHandler(this.radMenuButtonItem1_Click);
             // 
             // dataGridView1
             // 
@@ -111,6 +120,7 @@ namespace Spa24H_Evo
         #endregion
 
         private Telerik.WinControls.UI.RadMenuItem radMenuItem1;
+        private Telerik.WinControls.UI.RadMenuItem radMenuButtonItem1;
         private Telerik.WinControls.UI.RadGridView dataGridView1;
         private Telerik.WinControls.UI.RadMenu radMenu1;
     }

@@ -274,6 +274,8 @@ namespace Spa24H_Evo
 
         private void RadForm2_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Sized now, as laps and cars may have been added since the window opened.
+            matriceCompetitors = new bool[this.dataGridView1.Rows.Count, this.dataGridView1.ColumnCount];
             foreach(Telerik.WinControls.UI.GridViewRowInfo riga in this.dataGridView1.Rows)
             {
                 foreach (Telerik.WinControls.UI.GridViewColumn colonna in dataGridView1.Columns)
@@ -291,13 +293,40 @@ namespace Spa24H_Evo
             if (InputBox("Enter competitor", "Enter Competitor's number", ref carNumberString) == DialogResult.OK)
             {
                 short carNumber;
-                // Input that is not a number, or does not fit in a short, is ignored.
-                if (short.TryParse(carNumberString, out carNumber))
+                int stint;
+                string stintString = "Laps";
+                // Input that is not a number, or does not fit in a short, is ignored, and so is a
+                // stint length that is not a positive number.
+                if (short.TryParse(carNumberString, out carNumber)
+                    && InputBox("Enter competitor", "Enter the competitor's stint length (laps)", ref stintString) == DialogResult.OK
+                    && int.TryParse(stintString, out stint) && stint > 0)
                 {
-                    AddCompetitor(carNumber);
+                    AddCompetitor(carNumber, stint);
                 }
             }
 
+        }
+
+        /// <summary>
+        /// A car added from the menu gets its entries beside those of the cars loaded from the
+        /// configuration, and its boxes start unticked.
+        /// </summary>
+        private void AddCompetitor(short carNumber, int stint)
+        {
+            configurazione.Competitors.Add(carNumber);
+            configurazione.CompetitorsStints.Add(stint);
+            listaSosteCompetitors.Add(new List<int>());
+            AddCompetitor(carNumber);
+
+            stopCellValueEvent = true;
+            foreach (Telerik.WinControls.UI.GridViewRowInfo riga in this.dataGridView1.Rows)
+            {
+                for (int j = StartingColumnIndex; j < this.dataGridView1.ColumnCount; j++)
+                {
+                    riga.Cells[j].Value = false;
+                }
+            }
+            stopCellValueEvent = false;
         }
 
         public static DialogResult InputBox(string title, string promptText, ref string value)
