@@ -63,6 +63,14 @@ namespace Telerik.WinControls.UI
     {
         public string ThemeName { get; set; }
 
+        /// <summary>
+        /// Raises Click, also while the button's form is not shown yet.
+        /// </summary>
+        public new void PerformClick()
+        {
+            OnClick(EventArgs.Empty);
+        }
+
         void ISupportInitialize.BeginInit() { }
 
         void ISupportInitialize.EndInit() { }
@@ -87,6 +95,11 @@ namespace Telerik.WinControls.UI
     /// </summary>
     public class RadCheckBox : CheckBox, ISupportInitialize
     {
+        public RadCheckBox()
+        {
+            AutoSize = true;
+        }
+
         public string ThemeName { get; set; }
 
         public event StateChangedEventHandler ToggleStateChanged;
