@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Spa24H_Evo.Properties;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace Spa24H_Evo.Tests
+{
+    public class WindowsTests : WithConfig
+    {
+        [Fact]
+        public void TheSplashOpensTheMainWindow()
+        {
+            splash start = new splash();
+            start.Show();
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!Application.OpenForms.OfType<Form1>().Any() && DateTime.Now < end)
+                Application.DoEvents();
+
+            Form1 main = Application.OpenForms.OfType<Form1>().Single();
+            Assert.False(start.Visible);
+            main.Dispose();
+            start.Dispose();
+        }
+
+        [Fact]
+        public void TheFuelRigFitsItsHistory()
+        {
+            Settings.Default.amounts = "60;40;20;";
+            Settings.Default.refillTimes = "24;16;8;";
+            FuelRigHistory window = FuelRigHistory.Instance();
+            try
+            {
+                window.Show();
+                Assert.Equal(0.4, Settings.Default.linSlope);
+                Assert.Equal("0.4*x 0", Find<RadTextBoxControl>(window, "radTextBoxControl1").Text);
+                RadGridView grid = Find<RadGridView>(window, "fuelGridView");
+                Assert.Equal(2.5m, grid.Rows[2].Cells[2].Value);
+
+                GridViewRowInfo row = grid.Rows.AddNew();
+                row.Cells[0].Value = 80;
+                row.Cells[1].Value = 40;
+
+                Assert.Equal("60;40;20;80;", Settings.Default.amounts);
+                Assert.Equal(2m, grid.Rows[3].Cells[2].Value);
+                Assert.NotEqual(0, Settings.Default.polySquared);
+            }
+            finally
+            {
+                window.Close();
+                Settings.Default.amounts = Settings.Default.refillTimes = "";
+                Settings.Default.Save();
+            }
+        }
+
+        [Fact]
+        public void TheTrackMapIsDrawnFromItsFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "circle.crt");
+            using (BinaryWriter writer = new BinaryWriter(File.Create(file)))
+            {
+                foreach (Func<double, double> axis in new Func<double, double>[] { Math.Cos, Math.Sin })
+                    for (int i = 0; i < 511; i++)
+                        writer.Write((float)(1000 * axis(2 * Math.PI * i / 500)));
+            }
+            Settings.Default.TrackFileName = file;
+            Form1 main = new Form1();
+            Track window = Track.Instance(file, main, true, LoadConfig(), 138500, DateTime.Now);
+            try
+            {
+                window.Show();
+                Assert.NotNull(Find<PictureBox>(window, "picGraph").Image);
+                Assert.True(Field<bool>(window, "mappaCaricata"));
+            }
+            finally
+            {
+                Settings.Default.TrackFileName = "";
+                Settings.Default.Save();
+                window.Close();
+                main.Dispose();
+            }
+        }
+    }
+}
