@@ -53,6 +53,11 @@ namespace Spa24H_Evo.Tests
                 Settings.Default.amounts = Settings.Default.refillTimes = "";
                 Settings.Default.Save();
             }
+            // What was saved reads back at the next start, the settings never set included.
+            Settings.Default.Reload();
+            Assert.Equal(0.52, Settings.Default.linSlope);
+            Assert.Equal(4, Settings.Default.TrackCoords.Split(';').Length);
+            Assert.Equal(System.Drawing.Color.Black, Settings.Default.colorePista);
         }
 
         [Fact]

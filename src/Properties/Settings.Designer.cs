@@ -8,6 +8,21 @@ namespace Spa24H_Evo.Properties
     {
         private static Settings defaultInstance = (Settings)global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings());
 
+        /// <summary>
+        /// Mono writes a setting that still holds its default as an empty value, which the next
+        /// start can't read back, so each setting is set to its value before a save.
+        /// </summary>
+        public Settings()
+        {
+            SettingsSaving += (sender, e) =>
+            {
+                foreach (global::System.Configuration.SettingsProperty property in Properties)
+                {
+                    this[property.Name] = this[property.Name];
+                }
+            };
+        }
+
         public static Settings Default
         {
             get { return defaultInstance; }
