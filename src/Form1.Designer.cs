@@ -268,7 +268,7 @@ namespace Spa24H_Evo
             // 
             this.lapsGridView.AllowUserToAddRows = false;
             this.lapsGridView.AllowUserToDeleteRows = false;
-            this.lapsGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.lapsGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.lapsGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.lapNumberColumn,
             this.driverColumn,

@@ -62,7 +62,15 @@ namespace Spa24H_Evo
         {
             int row = driversGridView.Rows.Add(values);
             UpdateStartCell(row);
-            // SaveConfFile takes one driver more or less at a time.
+            UpdateDriverButtons();
+        }
+
+        /// <summary>
+        /// SaveConfFile takes one driver more or less at a time, so a driver can be added or
+        /// removed only between two saves.
+        /// </summary>
+        private void UpdateDriverButtons()
+        {
             bool saved = driversGridView.Rows.Count == configurazione.listaPiloti.Count;
             addDriverButton.Enabled = saved;
             removeDriverButton.Enabled = saved && driversGridView.Rows.Count > 1;
@@ -103,7 +111,7 @@ namespace Spa24H_Evo
         private void removeDriverButton_Click(object sender, EventArgs e)
         {
             driversGridView.Rows.RemoveAt(driversGridView.Rows.Count - 1);
-            addDriverButton.Enabled = removeDriverButton.Enabled = false;
+            UpdateDriverButtons();
         }
 
         private void saveSetupButton_Click(object sender, EventArgs e)
@@ -126,8 +134,7 @@ namespace Spa24H_Evo
                 return;
             }
             OpenTrack?.UpdateConf(configurazione, true);
-            addDriverButton.Enabled = true;
-            removeDriverButton.Enabled = driversGridView.Rows.Count > 1;
+            UpdateDriverButtons();
         }
 
         private void startRaceButton_Click(object sender, EventArgs e)
