@@ -172,10 +172,20 @@ namespace Spa24H_Evo
         private void lapsGridView_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
             Lap giro = listaGiri[e.RowIndex];
-            object[] values = { giro.lapNumber, giro.pilota?.driverName, Commons.ToTimeStringComm(giro.laptime, "hh:mm:ss.000"),
-                giro.ToD.ToString("HH:mm:ss"), giro.fuelNow.ToString("0.00"), giro.magicPred.ToString("0.00"), giro.magicReal.ToString("0.00"),
-                (giro.status & 1) == 1 ? "Pit" : "", giro.refuelingAmount.ToString("0.00"), giro.tyreChange ? "Yes" : "", giro.comments };
-            e.Value = values[e.ColumnIndex];
+            switch (e.ColumnIndex)
+            {
+                case 0: e.Value = giro.lapNumber; break;
+                case 1: e.Value = giro.pilota?.driverName; break;
+                case 2: e.Value = Commons.ToTimeStringComm(giro.laptime, "hh:mm:ss.000"); break;
+                case 3: e.Value = giro.ToD.ToString("HH:mm:ss"); break;
+                case 4: e.Value = giro.fuelNow.ToString("0.00"); break;
+                case 5: e.Value = giro.magicPred.ToString("0.00"); break;
+                case 6: e.Value = giro.magicReal.ToString("0.00"); break;
+                case 7: e.Value = (giro.status & 1) == 1 ? "Pit" : ""; break;
+                case 8: e.Value = giro.refuelingAmount.ToString("0.00"); break;
+                case 9: e.Value = giro.tyreChange ? "Yes" : ""; break;
+                default: e.Value = giro.comments; break;
+            }
         }
 
         private void lapsGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
