@@ -118,8 +118,9 @@ namespace Spa24H_Evo
         {
             driversGridView.EndEdit();
             raceGridView.EndEdit();
+            // Only the cells that SaveConfFile reads: it writes no rank, so a rank may be empty.
             if (raceGridView.Rows.Cast<DataGridViewRow>().Concat(driversGridView.Rows.Cast<DataGridViewRow>())
-                .SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Any(c => string.IsNullOrEmpty(c.Value?.ToString())))
+                .SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Any(c => c.OwningColumn != rankColumn && string.IsNullOrEmpty(c.Value?.ToString())))
             {
                 MessageBox.Show("Every cell of the setup needs a value.", "Setup", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

@@ -44,6 +44,10 @@ namespace Spa24H_Evo.Tests
         public void SavingTheSetupWritesTheEditsAndKeepsEveryKey()
         {
             string shipped = File.ReadAllText(ConfigFile);
+            // A rank that SaveConfFile never wrote, as after a driver was added and saved.
+            string setup = shipped.Replace("DrivRank2=B\n", "");
+            Assert.NotEqual(shipped, setup);
+            File.WriteAllText(ConfigFile, setup);
             using (Form1 form = new Form1())
             {
                 try
@@ -54,10 +58,16 @@ namespace Spa24H_Evo.Tests
                     drivers.Rows[1].Cells[3].Value = "3.6";
                     Find<RadButton>(form, "addDriverButton").PerformClick();
                     Assert.False(Find<RadButton>(form, "addDriverButton").Enabled);
-                    Find<RadButton>(form, "saveSetupButton").PerformClick();
+                    // Were the save refused, its message box would wait for a click: close it.
+                    using (Timer closer = new Timer { Interval = 1000 })
+                    {
+                        closer.Tick += (sender, e) => CloseOtherForms(form);
+                        closer.Start();
+                        Find<RadButton>(form, "saveSetupButton").PerformClick();
+                    }
 
                     string[] saved = File.ReadAllLines(ConfigFile);
-                    foreach (string line in shipped.Split('\n').Where(l => l.Contains("=")))
+                    foreach (string line in setup.Split('\n').Where(l => l.Contains("=")))
                         Assert.Contains(saved, l => l.StartsWith(line.Substring(0, line.IndexOf('=') + 1)));
                     Assert.Contains("Row10=110", saved);
                     Assert.Contains("DrivCons1=3.6", saved);
