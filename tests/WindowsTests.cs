@@ -39,9 +39,15 @@ namespace Spa24H_Evo.Tests
                 RadGridView grid = Find<RadGridView>(window, "fuelGridView");
                 Assert.Equal(2.5m, grid.Rows[2].Cells[2].Value);
 
-                GridViewRowInfo row = grid.Rows.AddNew();
-                row.Cells[0].Value = 80;
-                row.Cells[1].Value = 40;
+                // Typed as a user types them, into the row for a new one.
+                DataGridView cells = grid;
+                foreach (var (column, text) in new[] { (0, "80"), (1, "40") })
+                {
+                    cells.CurrentCell = cells.Rows[3].Cells[column];
+                    cells.BeginEdit(false);
+                    cells.EditingControl.Text = text;
+                    cells.EndEdit();
+                }
 
                 Assert.Equal("60;40;20;80;", Settings.Default.amounts);
                 Assert.Equal(2m, grid.Rows[3].Cells[2].Value);
