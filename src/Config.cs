@@ -187,9 +187,7 @@ namespace Spa24H_Evo
                         PitlaneLength = Convert.ToInt32(s, CultureInfo.InvariantCulture);
                         break;
                     case 25:
-                        // The field is a double but is read with ToInt32, so this row must hold a
-                        // whole number.
-                        refuelCost = Convert.ToInt32(s, CultureInfo.InvariantCulture);
+                        refuelCost = Convert.ToDouble(s, CultureInfo.InvariantCulture);
                         break;
                     case 26:
                         deltaTank = Convert.ToDouble(s, CultureInfo.InvariantCulture);
@@ -284,8 +282,6 @@ namespace Spa24H_Evo
                         pil.minDrivingTime = (int)b.TotalMilliseconds;
 
                     }
-                    // SaveConfFile writes neither DrivRank nor DrivMinRestTime, so these keep
-                    // whatever value the file already holds.
                     myStr = "DrivMinRestTime" + i.ToString();
                     s = MyIni.GetKeyValue("DriversTableData", myStr);
                     if (s.Equals("24:00:00"))
@@ -466,7 +462,7 @@ namespace Spa24H_Evo
                         PitlaneLength = Convert.ToInt32(s, CultureInfo.InvariantCulture);
                         break;
                     case 25:
-                        refuelCost = Convert.ToInt32(s, CultureInfo.InvariantCulture);
+                        refuelCost = Convert.ToDouble(s, CultureInfo.InvariantCulture);
                         break;
                     case 26:
                         deltaTank = Convert.ToDouble(s, CultureInfo.InvariantCulture);
@@ -480,16 +476,15 @@ namespace Spa24H_Evo
             //Drivers
             DataGridViewRowCollection rrr = dDrivers.Rows;
 
-            // The driver list grows or shrinks by at most one entry per save. The grid may differ
-            // from listaPiloti by at most one row, or ElementAt below throws
-            // ArgumentOutOfRangeException.
-            if (rrr.Count > listaPiloti.Count)
+            // The driver list grows or shrinks to the grid's row count, so ElementAt below finds an
+            // entry for every row.
+            while (rrr.Count > listaPiloti.Count)
             {
-                // The new entry goes at the end and gets its values from the last grid row in the
+                // New entries go at the end and get their values from the last grid rows in the
                 // loop below.
                 listaPiloti.Add(new Driver());
             }
-            else if (rrr.Count < listaPiloti.Count && listaPiloti.Count > 0)
+            while (rrr.Count < listaPiloti.Count && listaPiloti.Count > 0)
             {
                 listaPiloti.RemoveAt(listaPiloti.Count - 1);
             }
@@ -507,6 +502,14 @@ namespace Spa24H_Evo
 
                 myStr = "DrivBest";
                 MyIni.SetKeyValue("DriversTableData", myStr + r.Index.ToString(), r.Cells[1].Value.ToString());
+
+                // Rank and rest time are written too, so a later driver never reads those left by
+                // one removed before.
+                myStr = "DrivRank";
+                MyIni.SetKeyValue("DriversTableData", myStr + r.Index.ToString(), r.Cells[2].Value?.ToString() ?? "");
+
+                myStr = "DrivMinRestTime";
+                MyIni.SetKeyValue("DriversTableData", myStr + r.Index.ToString(), TimeSpan.FromMilliseconds(listaPiloti.ElementAt(drNum).minRestTime).ToString());
 
                 myStr = "DrivCons";
                 MyIni.SetKeyValue("DriversTableData", myStr + r.Index.ToString(), r.Cells[3].Value.ToString());
@@ -540,10 +543,10 @@ namespace Spa24H_Evo
                 listaPiloti.ElementAt(drNum).driverName = s.ToUpper();
                 listaPiloti.ElementAt(drNum).driverCons = Convert.ToDouble(r.Cells[3].Value.ToString(), CultureInfo.InvariantCulture);
                 listaPiloti.ElementAt(drNum).drivStart = Convert.ToBoolean(r.Cells[4].Value.ToString(), CultureInfo.InvariantCulture);
-                listaPiloti.ElementAt(drNum).maxStintTime = (int)TimeSpan.Parse(r.Cells[6].Value.ToString()).TotalMilliseconds;
-                listaPiloti.ElementAt(drNum).minStintTime = (int)TimeSpan.Parse(r.Cells[7].Value.ToString()).TotalMilliseconds;
-                listaPiloti.ElementAt(drNum).maxDrivingTime = (int)TimeSpan.Parse(r.Cells[8].Value.ToString()).TotalMilliseconds;
-                listaPiloti.ElementAt(drNum).minDrivingTime = (int)TimeSpan.Parse(r.Cells[9].Value.ToString()).TotalMilliseconds;
+                listaPiloti.ElementAt(drNum).maxStintTime = r.Cells[6].Value.ToString().Equals("24:00:00") ? 24 * 3600 * 1000 : (int)TimeSpan.Parse(r.Cells[6].Value.ToString()).TotalMilliseconds;
+                listaPiloti.ElementAt(drNum).minStintTime = r.Cells[7].Value.ToString().Equals("24:00:00") ? 24 * 3600 * 1000 : (int)TimeSpan.Parse(r.Cells[7].Value.ToString()).TotalMilliseconds;
+                listaPiloti.ElementAt(drNum).maxDrivingTime = r.Cells[8].Value.ToString().Equals("24:00:00") ? 24 * 3600 * 1000 : (int)TimeSpan.Parse(r.Cells[8].Value.ToString()).TotalMilliseconds;
+                listaPiloti.ElementAt(drNum).minDrivingTime = r.Cells[9].Value.ToString().Equals("24:00:00") ? 24 * 3600 * 1000 : (int)TimeSpan.Parse(r.Cells[9].Value.ToString()).TotalMilliseconds;
 
                 drNum++;
             }

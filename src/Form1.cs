@@ -66,14 +66,11 @@ namespace Spa24H_Evo
         }
 
         /// <summary>
-        /// SaveConfFile takes one driver more or less at a time, so a driver can be added or
-        /// removed only between two saves.
+        /// The last driver stays.
         /// </summary>
         private void UpdateDriverButtons()
         {
-            bool saved = driversGridView.Rows.Count == configurazione.listaPiloti.Count;
-            addDriverButton.Enabled = saved;
-            removeDriverButton.Enabled = saved && driversGridView.Rows.Count > 1;
+            removeDriverButton.Enabled = driversGridView.Rows.Count > 1;
         }
 
         /// <summary>
@@ -118,7 +115,7 @@ namespace Spa24H_Evo
         {
             driversGridView.EndEdit();
             raceGridView.EndEdit();
-            // Only the cells that SaveConfFile reads: it writes no rank, so a rank may be empty.
+            // A rank may be empty: it is saved and read back as it is.
             if (raceGridView.Rows.Cast<DataGridViewRow>().Concat(driversGridView.Rows.Cast<DataGridViewRow>())
                 .SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Any(c => c.OwningColumn != rankColumn && string.IsNullOrEmpty(c.Value?.ToString())))
             {

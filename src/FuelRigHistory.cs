@@ -95,17 +95,20 @@ namespace Spa24H_Evo
             int contatore = 0;
             foreach (GridViewRowInfo row in fuelGridView.Rows)
             {
-                if (row.Cells[0].Value != null && row.Cells[1].Value != null && !DBNull.Value.Equals(row.Cells[0].Value) && !DBNull.Value.Equals(row.Cells[1].Value))
+                // A row with a time of 0 is skipped like an unfilled one.
+                if (row.Cells[0].Value != null && row.Cells[1].Value != null && !DBNull.Value.Equals(row.Cells[0].Value) && !DBNull.Value.Equals(row.Cells[1].Value) && Convert.ToDecimal(row.Cells[1].Value) != 0)
                 {
                     // Litres per second, rounded to 2 places, e.g. 60 / 12.5 = 4.80. The casts
-                    // need the decimal columns to hold decimals, and a time of 0 makes the decimal
-                    // division throw.
+                    // need the decimal columns to hold decimals.
                     row.Cells[2].Value = Math.Round((decimal)row.Cells[0].Value / (decimal)row.Cells[1].Value, 2); //litri <- secondi
                     val[contatore] = Convert.ToDouble(row.Cells[0].Value);
                     amo[contatore] = Convert.ToDouble(row.Cells[1].Value);
                     contatore++;
                 }
             }
+            // Only the filled rows are points, for the fits and the saved history.
+            Array.Resize(ref val, contatore);
+            Array.Resize(ref amo, contatore);
                 ///////// Interpolazione lineare
 
                 if (val.Length > 1)

@@ -259,14 +259,14 @@ namespace Spa24H_Evo
           // With no entry at that index, the in-hour text is left as it was.
           if (addingIndex < listaGiri.Count)
           {
-            if (addingIndex >= 0 && pitCheckBox.Checked && listaGiri.ElementAt(addingIndex).inHour.ToLongTimeString().Equals("00:00:00"))
+            if (addingIndex >= 0 && pitCheckBox.Checked && listaGiri.ElementAt(addingIndex).inHour.TimeOfDay == TimeSpan.Zero)
             {
               // A zero inHour means not recorded, so the in hour is estimated as ToD minus
               // PitEntryCost. Example: 14:32:10 - 20 s gives 14:31:50.
               DateTime dateTime = listaGiri.ElementAt(addingIndex).ToD.AddMilliseconds(-(configurazione.PitEntryCost * 1000));
               inHourTextBox.Text = dateTime.Hour.ToString() + ":" + dateTime.Minute.ToString("00") + ":" + dateTime.Second.ToString("00");
             }
-            else if (!listaGiri.ElementAt(addingIndex).inHour.ToLongTimeString().Equals("00:00:00"))
+            else if (listaGiri.ElementAt(addingIndex).inHour.TimeOfDay != TimeSpan.Zero)
             {
               DateTime inHour = listaGiri.ElementAt(addingIndex).inHour;
               inHourTextBox.Text = inHour.Hour.ToString() + ":" + inHour.Minute.ToString("00") + ":" + inHour.Second.ToString("00");
@@ -486,6 +486,9 @@ namespace Spa24H_Evo
 
     private void radButton1_Click(object sender, EventArgs e)
     {
+      // Taken off first, so that each click leaves one copy of each handler.
+      laptimeMaskedTextBox1.Validating -= laptimeMaskedTextBox1_Validating;
+      laptimeMaskedTextBox1.Validated -= laptimeMaskedTextBox1_Validated;
       laptimeMaskedTextBox1.Validating += laptimeMaskedTextBox1_Validating;
       laptimeMaskedTextBox1.Validated += laptimeMaskedTextBox1_Validated;
       if (checkValuesValidity2(laptimeMaskedTextBox1.Text))
@@ -687,7 +690,7 @@ namespace Spa24H_Evo
                     newLap.inHour = new DateTime(newLap.ToD.Year, newLap.ToD.Month, newLap.ToD.Day, inTime.Hours, inTime.Minutes, inTime.Seconds);
                     if (newLap.inHour.TimeOfDay > newLap.ToD.TimeOfDay)
                     {
-                      newLap.inHour.AddDays(-1.0);
+                      newLap.inHour = newLap.inHour.AddDays(-1.0);
                     }
                     TimeSpan diff = newLap.ToD - newLap.inHour;
                     pitInLoss = (int)diff.TotalMilliseconds;
@@ -703,9 +706,9 @@ namespace Spa24H_Evo
                 if (!outHourTextBox.Text.Equals("0:00:00"))
                 {
                   newLap.outHour = new DateTime(newLap.ToD.Year, newLap.ToD.Month, newLap.ToD.Day, outTime.Hours, outTime.Minutes, outTime.Seconds);
-                  if (newLap.outHour.TimeOfDay < newLap.ToD.TimeOfDay)
+                  if (newLap.outHour.TimeOfDay > newLap.ToD.TimeOfDay)
                   {
-                    newLap.outHour.AddDays(1.0);
+                    newLap.outHour = newLap.outHour.AddDays(-1.0);
                   }
                   int laptime = newLap.laptime;
                   TimeSpan diff = newLap.ToD - newLap.outHour;
@@ -764,7 +767,7 @@ namespace Spa24H_Evo
                     newLap.inHour = new DateTime(newLap.ToD.Year, newLap.ToD.Month, newLap.ToD.Day, inTime.Hours, inTime.Minutes, inTime.Seconds);
                     if (newLap.inHour.TimeOfDay > newLap.ToD.TimeOfDay)
                     {
-                      newLap.inHour.AddDays(-1.0);
+                      newLap.inHour = newLap.inHour.AddDays(-1.0);
                     }
                     TimeSpan diff = newLap.ToD - newLap.inHour;
                     pitInLoss = (int)diff.TotalMilliseconds;
@@ -821,6 +824,13 @@ namespace Spa24H_Evo
           // fine if new
           else if (editing)
           {
+            // The hours are read below in the exact h:mm:ss form, so other text is refused as for
+            // a new lap, before the lap is changed.
+            if (!TimeSpan.TryParseExact(inHourTextBox.Text, "h\\"+horsSep+"mm\\"+horsSep+"ss", null, out _) || !TimeSpan.TryParseExact(outHourTextBox.Text, "h\\"+horsSep+"mm\\"+horsSep+"ss", null, out _))
+            {
+              MessageBox.Show("Check IN and OUT Hour format (h:mm:ss)!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+              return;
+            }
             Lap editedLap = giroEditando;
             Lap prevLap = null;
             editedLap.magicRealConfirmed = checkBox1.Checked;
@@ -883,7 +893,7 @@ namespace Spa24H_Evo
             string inText = inHourTextBox.Text;
             string outText = outHourTextBox.Text;
             TimeSpan inTime;
-            // The parse results are not checked here; on failure the out value is a zero TimeSpan.
+            // Both texts were checked above.
             TimeSpan.TryParseExact(inText, "h\\"+ horsSep+"mm\\" + horsSep + "ss", null, out inTime);
             TimeSpan outTime;
             TimeSpan.TryParseExact(outText, "h\\"+ horsSep + "mm\\" + horsSep + "ss", null, out outTime);
@@ -980,7 +990,7 @@ namespace Spa24H_Evo
                 editedLap.inHour = new DateTime(editedLap.ToD.Year, editedLap.ToD.Month, editedLap.ToD.Day, inTime.Hours, inTime.Minutes, inTime.Seconds);
                 if (editedLap.inHour.TimeOfDay > editedLap.ToD.TimeOfDay)
                 {
-                  editedLap.inHour.AddDays(-1.0);
+                  editedLap.inHour = editedLap.inHour.AddDays(-1.0);
                 }
                 TimeSpan diff = editedLap.ToD - editedLap.inHour;
                 pitInLoss = (int)diff.TotalMilliseconds;
@@ -988,9 +998,9 @@ namespace Spa24H_Evo
               if (!outHourTextBox.Text.Equals("0:00:00"))
               {
                 editedLap.outHour = new DateTime(editedLap.ToD.Year, editedLap.ToD.Month, editedLap.ToD.Day, outTime.Hours, outTime.Minutes, outTime.Seconds);
-                if (editedLap.outHour.TimeOfDay < editedLap.ToD.TimeOfDay)
+                if (editedLap.outHour.TimeOfDay > editedLap.ToD.TimeOfDay)
                 {
-                  editedLap.outHour.AddDays(1.0);
+                  editedLap.outHour = editedLap.outHour.AddDays(-1.0);
                 }
                 int laptime = editedLap.laptime;
                 TimeSpan diff = editedLap.ToD - editedLap.outHour;
@@ -1034,7 +1044,7 @@ namespace Spa24H_Evo
                   editedLap.inHour = new DateTime(editedLap.ToD.Year, editedLap.ToD.Month, editedLap.ToD.Day, inTime.Hours, inTime.Minutes, inTime.Seconds);
                   if (editedLap.inHour.TimeOfDay > editedLap.ToD.TimeOfDay)
                   {
-                    editedLap.inHour.AddDays(-1.0);
+                    editedLap.inHour = editedLap.inHour.AddDays(-1.0);
                   }
                   TimeSpan diff = editedLap.ToD - editedLap.inHour;
                   pitInLoss = (int)diff.TotalMilliseconds;

@@ -108,6 +108,42 @@ namespace Spa24H_Evo.Tests
         }
 
         [Fact]
+        public void PitHoursTypedBeforeMidnightCountForLapsEndingAfterIt()
+        {
+            List<Lap> laps = Field<List<Lap>>(form, "listaGiri");
+            Action<NewLapForm> pitLap = d =>
+            {
+                Find<RadCheckBox>(d, "pitCheckBox").Checked = true;
+                Find<RadMaskedEditBox>(d, "laptimeMaskedTextBox1").Text = "00:03:30.000";
+                Find<RadTextBox>(d, "inHourTextBox").Text = "23:59:50";
+            };
+            // Lap 1 ends at 23:57:20, the pit lap 2 at 00:00:50, 60 s after it came in.
+            Find<RadButton>(form, "startRaceButton").PerformClick();
+            Field<Config>(form, "configurazione").oraStart = new DateTime(2026, 12, 13, 23, 55, 0);
+            EnterLap(false, false, 0, d => Find<RadMaskedEditBox>(d, "laptimeMaskedTextBox1").Text = "00:02:20.000");
+            EnterLap(false, false, 1, pitLap);
+            Assert.Equal(140000 + 210000 - 60000, laps[1].stintTime);
+            EnterLap(true, false, 1, pitLap);
+            Assert.Equal(140000 + 210000 - 60000, laps[1].stintTime);
+
+            // The pit lap 1 ends at 23:57:20, the out lap 2 at 00:00:50, 60 s after it left.
+            Find<RadButton>(form, "startRaceButton").PerformClick();
+            Field<Config>(form, "configurazione").oraStart = new DateTime(2026, 12, 13, 23, 55, 0);
+            EnterLap(false, false, 0, d =>
+            {
+                Find<RadCheckBox>(d, "pitCheckBox").Checked = true;
+                Find<RadMaskedEditBox>(d, "laptimeMaskedTextBox1").Text = "00:02:20.000";
+                Find<RadTextBox>(d, "inHourTextBox").Text = "23:57:00";
+            });
+            EnterLap(false, false, 1, d =>
+            {
+                Find<RadMaskedEditBox>(d, "laptimeMaskedTextBox1").Text = "00:03:30.000";
+                Find<RadTextBox>(d, "outHourTextBox").Text = "23:59:50";
+            });
+            Assert.Equal(60000, laps[1].stintTime);
+        }
+
+        [Fact]
         public void SavedLapsOpenAgainWithTheirStartAndPredictions()
         {
             Find<RadButton>(form, "startRaceButton").PerformClick();

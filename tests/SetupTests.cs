@@ -56,8 +56,10 @@ namespace Spa24H_Evo.Tests
                     DataGridView drivers = Find<DataGridView>(form, "driversGridView");
                     race.Rows[10].Cells[0].Value = "110";
                     drivers.Rows[1].Cells[3].Value = "3.6";
+                    // The full day that the setup reads as 24 hours.
+                    drivers.Rows[2].Cells[8].Value = "24:00:00";
                     Find<RadButton>(form, "addDriverButton").PerformClick();
-                    Assert.False(Find<RadButton>(form, "addDriverButton").Enabled);
+                    Find<RadButton>(form, "addDriverButton").PerformClick();
                     // Were the save refused, its message box would wait for a click: close it.
                     using (Timer closer = new Timer { Interval = 1000 })
                     {
@@ -71,11 +73,14 @@ namespace Spa24H_Evo.Tests
                         Assert.Contains(saved, l => l.StartsWith(line.Substring(0, line.IndexOf('=') + 1)));
                     Assert.Contains("Row10=110", saved);
                     Assert.Contains("DrivCons1=3.6", saved);
-                    Assert.Contains("DriversNum=4", saved);
-                    Assert.Contains("Driv3=DRIVER4", saved);
+                    Assert.Contains("DriversNum=5", saved);
+                    Assert.Contains("Driv4=DRIVER5", saved);
+                    Assert.Contains("DrivRank4=", saved);
+                    Assert.Equal(24 * 3600 * 1000, Field<Config>(form, "configurazione").listaPiloti[2].maxDrivingTime);
                     Config config = LoadConfig();
                     Assert.Equal(110, config.FullTank);
-                    Assert.Equal(4, config.listaPiloti.Count);
+                    Assert.Equal(5, config.listaPiloti.Count);
+                    Assert.Equal(24 * 3600 * 1000, config.listaPiloti[2].maxDrivingTime);
                     Assert.True(Find<RadButton>(form, "removeDriverButton").Enabled);
                 }
                 finally

@@ -41,9 +41,9 @@ namespace Spa24H_Evo.Tests
 
                 // Typed as a user types them, into the row for a new one.
                 DataGridView cells = grid;
-                foreach (var (column, text) in new[] { (0, "80"), (1, "40") })
+                foreach (var (row, column, text) in new[] { (3, 0, "80"), (3, 1, "40"), (4, 0, "100") })
                 {
-                    cells.CurrentCell = cells.Rows[3].Cells[column];
+                    cells.CurrentCell = cells.Rows[row].Cells[column];
                     cells.BeginEdit(false);
                     cells.EditingControl.Text = text;
                     cells.EndEdit();
@@ -52,6 +52,12 @@ namespace Spa24H_Evo.Tests
                 Assert.Equal("60;40;20;80;", Settings.Default.amounts);
                 Assert.Equal(2m, grid.Rows[3].Cells[2].Value);
                 Assert.NotEqual(0, Settings.Default.polySquared);
+
+                // A row with no time yet, or a time of 0, is no point.
+                Find<RadButton>(window, "radButton3").PerformClick();
+                Assert.Equal("60;40;20;80;", Settings.Default.amounts);
+                grid.Rows[4].Cells[1].Value = 0m;
+                Assert.Equal("24;16;8;40;", Settings.Default.refillTimes);
             }
             finally
             {
