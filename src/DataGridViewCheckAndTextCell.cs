@@ -82,9 +82,7 @@ namespace Spa24H_Evo
             // style changes then no longer reach the text.
             if (Font == null)
                 Font = cellStyle.Font;
-            if (!Enabled)
-                Color = Color.Gray;
-            else if (Color.IsEmpty)
+            if (Color.IsEmpty)
                 Color = cellStyle.ForeColor;
 
             // determine the visual state of the checkbox;
@@ -109,7 +107,9 @@ namespace Spa24H_Evo
             // GetContentBounds is relative to the cell, so cellBounds.X is added. The text starts
             // 2 px past the content's right edge.
             pos3.X = cellBounds.X + rect.Right + 2;
-            graphics.DrawString(this.Text, this.Font, new SolidBrush(this.Color), pos3);
+            // A disabled cell paints its text gray and keeps its Color for when it is enabled.
+            using (SolidBrush brush = new SolidBrush(this.enabled ? this.Color : Color.Gray))
+                graphics.DrawString(this.Text, this.Font, brush, pos3);
         }
 
 

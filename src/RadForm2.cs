@@ -375,6 +375,7 @@ namespace Spa24H_Evo
             DialogResult dialogResult = form.ShowDialog();
             // value is overwritten with the box's text even when Cancel is pressed.
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
 
         }

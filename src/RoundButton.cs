@@ -13,9 +13,13 @@ namespace Spa24H_Evo
     {
         protected override void OnPaint(PaintEventArgs e)
         {
-            GraphicsPath gp = new GraphicsPath();
-            gp.AddEllipse(3, 2, Width - 5, Height - 4);
-            this.Region = new Region(gp);
+            using (GraphicsPath gp = new GraphicsPath())
+            {
+                gp.AddEllipse(3, 2, Width - 5, Height - 4);
+                Region old = this.Region;
+                this.Region = new Region(gp);
+                old?.Dispose();
+            }
             base.OnPaint(e);
         }
     }

@@ -34,6 +34,7 @@ namespace Spa24H_Evo
         {
             // Stopping first makes the tick run only once, so only one main window is created.
             tmr.Stop();
+            tmr.Dispose();
 
             Form1 form1 = new Form1();
             form1.Show();

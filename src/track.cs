@@ -261,9 +261,10 @@ namespace Spa24H_Evo
             maxY = -100000;
             minY = 1000000;
             
+            FileStream src = null;
             try
             {
-                FileStream src = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+                src = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                 BinaryReader br = new BinaryReader(src);
 
                 if (fileName.Contains(".crt"))
@@ -316,6 +317,7 @@ namespace Spa24H_Evo
             }
             catch (Exception es)
             {
+                src?.Close();
                 MessageBox.Show(es.Message, "Error Loading Map!", MessageBoxButtons.OK);
             }
         }
@@ -412,7 +414,15 @@ namespace Spa24H_Evo
                         palla.FillEllipse(System.Drawing.Brushes.Yellow, Points[PuntoAttuale].X - pallaWidth / 2, Points[PuntoAttuale].Y - pallaHeight / 2, pallaWidth, pallaHeight);
                     }
 
+                    Image shown = picGraph.Image;
                     picGraph.Image = b;
+                    // The clean outline is kept for the next copy; an earlier copy is let go.
+                    if (shown != Background)
+                        shown?.Dispose();
+                }
+                else
+                {
+                    b.Dispose();
                 }
 
                 AtomPoint = (AtomPoint + 1) % Points.Count;
@@ -572,9 +582,10 @@ namespace Spa24H_Evo
             // in between.
             mappaCaricata = false;
 
+            FileStream src = null;
             try
             {
-                FileStream src = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+                src = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                 BinaryReader br = new BinaryReader(src);
                 byte[] Buffer = new byte[4];
                 for (i = 0; i < DIMMARELLIARTAX3 + CAMPIDASALTAREARTAX3; i++)
@@ -749,8 +760,10 @@ namespace Spa24H_Evo
 
                 mappaCaricata = true;
             }
-            catch(ArgumentException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IOException)
             {
+                // A missing, moved or short file leaves the map unloaded.
+                src?.Close();
                 mappaCaricata = false;
             }
         }
@@ -853,13 +866,16 @@ namespace Spa24H_Evo
         {
             // 187 and 189 are the Windows virtual-key codes for the main keyboard's plus and minus
             // keys.
+            // KeyPress would change the size once more for the same key, so it is not raised.
             if (e.KeyValue == 187)
             {
+                e.SuppressKeyPress = true;
                 pallaWidth += 10;
                 pallaHeight += 10;
             }
             if (e.KeyValue == 189)
             {
+                e.SuppressKeyPress = true;
                 if (pallaWidth > 60)
                 {
                     pallaWidth -= 10;

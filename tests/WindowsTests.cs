@@ -90,6 +90,11 @@ namespace Spa24H_Evo.Tests
                 window.Show();
                 Assert.NotNull(Find<PictureBox>(window, "picGraph").Image);
                 Assert.True(Field<bool>(window, "mappaCaricata"));
+
+                // A map file moved away leaves the resized window without a map.
+                File.Delete(file);
+                window.Width += 20;
+                Assert.False(Field<bool>(window, "mappaCaricata"));
             }
             finally
             {
