@@ -362,6 +362,15 @@ namespace Spa24H_Evo
         }
 
         /// <summary>
+        /// A driver's time from the grid. "24:00:00" is a full day, as on load, where Parse alone
+        /// would give 24 days; other text that Parse cannot read throws.
+        /// </summary>
+        private static int Milliseconds(string time)
+        {
+            return time.Equals("24:00:00") ? 24 * 3600 * 1000 : (int)TimeSpan.Parse(time).TotalMilliseconds;
+        }
+
+        /// <summary>
         /// Loads the existing file first, so keys not written here (labels, tags, pit window, fuel,
         /// competitors) are saved unchanged. The matching fields and drivers are also updated from
         /// the grids.
@@ -543,10 +552,10 @@ namespace Spa24H_Evo
                 listaPiloti.ElementAt(drNum).driverName = s.ToUpper();
                 listaPiloti.ElementAt(drNum).driverCons = Convert.ToDouble(r.Cells[3].Value.ToString(), CultureInfo.InvariantCulture);
                 listaPiloti.ElementAt(drNum).drivStart = Convert.ToBoolean(r.Cells[4].Value.ToString(), CultureInfo.InvariantCulture);
-                listaPiloti.ElementAt(drNum).maxStintTime = r.Cells[6].Value.ToString().Equals("24:00:00") ? 24 * 3600 * 1000 : (int)TimeSpan.Parse(r.Cells[6].Value.ToString()).TotalMilliseconds;
-                listaPiloti.ElementAt(drNum).minStintTime = r.Cells[7].Value.ToString().Equals("24:00:00") ? 24 * 3600 * 1000 : (int)TimeSpan.Parse(r.Cells[7].Value.ToString()).TotalMilliseconds;
-                listaPiloti.ElementAt(drNum).maxDrivingTime = r.Cells[8].Value.ToString().Equals("24:00:00") ? 24 * 3600 * 1000 : (int)TimeSpan.Parse(r.Cells[8].Value.ToString()).TotalMilliseconds;
-                listaPiloti.ElementAt(drNum).minDrivingTime = r.Cells[9].Value.ToString().Equals("24:00:00") ? 24 * 3600 * 1000 : (int)TimeSpan.Parse(r.Cells[9].Value.ToString()).TotalMilliseconds;
+                listaPiloti.ElementAt(drNum).maxStintTime = Milliseconds(r.Cells[6].Value.ToString());
+                listaPiloti.ElementAt(drNum).minStintTime = Milliseconds(r.Cells[7].Value.ToString());
+                listaPiloti.ElementAt(drNum).maxDrivingTime = Milliseconds(r.Cells[8].Value.ToString());
+                listaPiloti.ElementAt(drNum).minDrivingTime = Milliseconds(r.Cells[9].Value.ToString());
 
                 drNum++;
             }

@@ -132,7 +132,6 @@ namespace Spa24H_Evo
                 return;
             }
             OpenTrack?.UpdateConf(configurazione, true);
-            UpdateDriverButtons();
         }
 
         private void startRaceButton_Click(object sender, EventArgs e)
