@@ -44,7 +44,7 @@ namespace Spa24H_Evo
         /// The invariant time separator, used to put a zero hour field in front of best-lap strings
         /// such as "2:18.500" so they parse as hours, minutes and seconds.
         /// </summary>
-        private string horsSep = CultureInfo.InvariantCulture.DateTimeFormat.TimeSeparator;
+        private string timeSep = CultureInfo.InvariantCulture.DateTimeFormat.TimeSeparator;
 
         public double deltaTank;
         public double TyreDrop;
@@ -219,7 +219,7 @@ namespace Spa24H_Evo
                     TimeSpan b = new TimeSpan();
                     // With the "00" hour in front, "2:18.500" becomes "00:2:18.500", which is
                     // 138,500 ms.
-                    s = "00" + horsSep + bb;
+                    s = "00" + timeSep + bb;
                     // The result is not checked. On failure TryParse sets b to zero, so bestLap
                     // becomes 0.
                     bool res = TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out b);

@@ -31,7 +31,7 @@ namespace Spa24H_Evo
     private int editingIndex;
     private double SafetyCarCons;
     private readonly string decSep = CultureInfo.InvariantCulture.NumberFormat.NumberDecimalSeparator;
-    private readonly string horsSep = CultureInfo.InvariantCulture.DateTimeFormat.TimeSeparator;
+    private readonly string timeSep = CultureInfo.InvariantCulture.DateTimeFormat.TimeSeparator;
 
     /// <summary>
     /// Fills the dialog for a new lap (edit and editingPredicted false) or for the lap at index
@@ -70,7 +70,7 @@ namespace Spa24H_Evo
         {
           // Without a predicted lap this needs a real lap, so the list must not be empty.
           driverComboBox.Text = ultimoGiroVero.pilota.driverName;
-          laptimeMaskedTextBox1.Text = "00"+horsSep+"00"+horsSep+"00"+decSep+"000";
+          laptimeMaskedTextBox1.Text = "00"+timeSep+"00"+timeSep+"00"+decSep+"000";
         }
         if (pitCheckBox.Checked)
         {
@@ -127,7 +127,7 @@ namespace Spa24H_Evo
         // Example: 112345 ms gives "00:01:52.345".
         TimeSpan time = TimeSpan.FromMilliseconds(listaGiri.ElementAt(index).laptime);
         DateTime dateTime = Convert.ToDateTime(time.ToString(), CultureInfo.InvariantCulture);
-        string laptimeText = dateTime.Hour.ToString("00")+horsSep + dateTime.Minute.ToString("00") + horsSep+ dateTime.Second.ToString("00")+decSep + dateTime.Millisecond.ToString("000");
+        string laptimeText = dateTime.Hour.ToString("00")+timeSep + dateTime.Minute.ToString("00") + timeSep+ dateTime.Second.ToString("00")+decSep + dateTime.Millisecond.ToString("000");
         laptimeMaskedTextBox1.Text = laptimeText;
         giroEditando = listaGiri.ElementAt(index);
         fuelValuesLinked = giroEditando.fuelValLinked;
@@ -545,12 +545,12 @@ namespace Spa24H_Evo
             string outText = outHourTextBox.Text;
             // The format needs exactly h:mm:ss. The backslash escapes the separator, which custom
             // TimeSpan formats require.
-            if (!TimeSpan.TryParseExact(inText, "h\\"+horsSep+"mm\\"+horsSep+"ss", null, out TimeSpan inTime))
+            if (!TimeSpan.TryParseExact(inText, "h\\"+timeSep+"mm\\"+timeSep+"ss", null, out TimeSpan inTime))
             {
               MessageBox.Show("Check IN Hour format (h:mm:ss)!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
               return;
             }
-            else if (!TimeSpan.TryParseExact(outText, "h\\"+horsSep+"mm\\" + horsSep + "ss", null, out TimeSpan outTime))
+            else if (!TimeSpan.TryParseExact(outText, "h\\"+timeSep+"mm\\" + timeSep + "ss", null, out TimeSpan outTime))
             {
               MessageBox.Show("Check OUT Hour format!(h:mm:ss)", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
               return;
@@ -826,7 +826,7 @@ namespace Spa24H_Evo
           {
             // The hours are read below in the exact h:mm:ss form, so other text is refused as for
             // a new lap, before the lap is changed.
-            if (!TimeSpan.TryParseExact(inHourTextBox.Text, "h\\"+horsSep+"mm\\"+horsSep+"ss", null, out _) || !TimeSpan.TryParseExact(outHourTextBox.Text, "h\\"+horsSep+"mm\\"+horsSep+"ss", null, out _))
+            if (!TimeSpan.TryParseExact(inHourTextBox.Text, "h\\"+timeSep+"mm\\"+timeSep+"ss", null, out _) || !TimeSpan.TryParseExact(outHourTextBox.Text, "h\\"+timeSep+"mm\\"+timeSep+"ss", null, out _))
             {
               MessageBox.Show("Check IN and OUT Hour format (h:mm:ss)!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
               return;
@@ -894,9 +894,9 @@ namespace Spa24H_Evo
             string outText = outHourTextBox.Text;
             TimeSpan inTime;
             // Both texts were checked above.
-            TimeSpan.TryParseExact(inText, "h\\"+ horsSep+"mm\\" + horsSep + "ss", null, out inTime);
+            TimeSpan.TryParseExact(inText, "h\\"+ timeSep+"mm\\" + timeSep + "ss", null, out inTime);
             TimeSpan outTime;
-            TimeSpan.TryParseExact(outText, "h\\"+ horsSep + "mm\\" + horsSep + "ss", null, out outTime);
+            TimeSpan.TryParseExact(outText, "h\\"+ timeSep + "mm\\" + timeSep + "ss", null, out outTime);
             Driver driverAttuale = new Driver();
             Driver driverAttuale2 = new Driver();
             // Found by lap number, while prevLap above is found by list position. On a non-pit lap
@@ -1177,7 +1177,7 @@ namespace Spa24H_Evo
     {
       TimeSpan time;
       CultureInfo provider = CultureInfo.InvariantCulture;
-      if (TimeSpan.TryParseExact(s, "hh\\"+horsSep+"mm\\"+horsSep+"ss\\"+decSep+"fff", provider, out time))
+      if (TimeSpan.TryParseExact(s, "hh\\"+timeSep+"mm\\"+timeSep+"ss\\"+decSep+"fff", provider, out time))
       {
         return true;
       }
@@ -1196,7 +1196,7 @@ namespace Spa24H_Evo
         return;
       if (!checkValuesValidity2(laptimeMaskedTextBox1.Text))
       {
-        errorProvider1.SetError(laptimeMaskedTextBox1, "Text has not a valid format! Must be hh"+horsSep+"mm"+horsSep+"ss"+decSep+"fff");
+        errorProvider1.SetError(laptimeMaskedTextBox1, "Text has not a valid format! Must be hh"+timeSep+"mm"+timeSep+"ss"+decSep+"fff");
         e.Cancel = true;
       }
       else
@@ -1233,7 +1233,7 @@ namespace Spa24H_Evo
         return;
       if (!checkValuesValidity(radTextBox.Text))
       {
-        errorProvider1.SetError(radTextBox, "Text has not a valid format! Must be hh"+horsSep+"mm"+horsSep+"ss");
+        errorProvider1.SetError(radTextBox, "Text has not a valid format! Must be hh"+timeSep+"mm"+timeSep+"ss");
         e.Cancel = true;
       }
       else
