@@ -309,14 +309,12 @@ namespace Spa24H_Evo
     /// </summary>
     private bool checkValuesValidity (RadMaskedEditBox mT)
     {
-      TimeSpan time = new TimeSpan();
-      return TimeSpan.TryParse(mT.Text, CultureInfo.InvariantCulture, out time);
+      return TimeSpan.TryParse(mT.Text, CultureInfo.InvariantCulture, out _);
     }
 
     private bool checkValuesValidity(string text)
     {
-      TimeSpan time = new TimeSpan();
-      return TimeSpan.TryParse(text, CultureInfo.InvariantCulture, out time);
+      return TimeSpan.TryParse(text, CultureInfo.InvariantCulture, out _);
     }
 
     private double realConsSC(Driver d, Lap g, List<Lap> lapsDone)
@@ -343,18 +341,18 @@ namespace Spa24H_Evo
             }
             else
             {
-              cons = (g.magicReal - lap.magicReal) / (double)(g.lapNumber - lap.lapNumber);
+              cons = (g.magicReal - lap.magicReal) / (g.lapNumber - lap.lapNumber);
               break;
             }
           }
           else if (lap.magicReal != 0.0 && lap.magicRealConfirmed)
           {
-            cons = (g.magicReal - lap.magicReal) / (double)(g.lapNumber - lap.lapNumber);
+            cons = (g.magicReal - lap.magicReal) / (g.lapNumber - lap.lapNumber);
             break;
           }
           else
           {
-            cons = (g.magicReal - lap.magicPred) / (double)(g.lapNumber - lap.lapNumber);
+            cons = (g.magicReal - lap.magicPred) / (g.lapNumber - lap.lapNumber);
             break;
           }
         }
@@ -481,7 +479,7 @@ namespace Spa24H_Evo
       // Per-lap consumption is the rise of the cumulative reading since the chosen baseline,
       // divided by the laps since it. Example: InGridLaunch 1.5, reading 31.5 on lap 10, no
       // earlier reading or pit: (31.5 - 1.5) / 10 = 3.0.
-      return (magicLap.magicReal - magicR) / (double)lapsCount;
+      return (magicLap.magicReal - magicR) / lapsCount;
     }
 
     private void radButton1_Click(object sender, EventArgs e)
@@ -526,9 +524,8 @@ namespace Spa24H_Evo
             Lap newLap = new Lap();
             newLap.predictedEdit = false;
             newLap.predicted = false;
-            Lap lap = newLap;
             TimeSpan timeSpan = TimeSpan.Parse(laptimeMaskedTextBox1.Text, CultureInfo.InvariantCulture);
-            lap.laptime = (int)timeSpan.TotalMilliseconds;
+            newLap.laptime = (int)timeSpan.TotalMilliseconds;
             newLap.magicRealConfirmed = checkBox1.Checked;
             if (checkBox1.Checked)
             {
@@ -677,9 +674,9 @@ namespace Spa24H_Evo
                 // The default out-loss is in ms: PitCost plus the previous lap's refuel time plus
                 // tyre time if tyres were changed. Example: 30 + 25 + 12 s gives 67000. It is used
                 // only when the previous lap was a pit lap and no out hour was typed.
-                int pitOutLoss = (int)((configurazione.PitCost + ultimoGiroVero.refuelingTime + (double)(Convert.ToInt32(ultimoGiroVero.tyreChange) * configurazione.TyresChangeTime)) * 1000.0);
+                int pitOutLoss = (int)((configurazione.PitCost + ultimoGiroVero.refuelingTime + Convert.ToInt32(ultimoGiroVero.tyreChange) * configurazione.TyresChangeTime) * 1000.0);
                 newLap.totTime = ultimoGiroVero.totTime + newLap.laptime;
-                newLap.ToD = configurazione.oraStart.AddMilliseconds((double)newLap.totTime);
+                newLap.ToD = configurazione.oraStart.AddMilliseconds(newLap.totTime);
                 if ((newLap.status & 1) == 1)
                 {
                   // The default in-loss is PitEntryCost seconds. A typed in hour replaces it with
@@ -697,7 +694,7 @@ namespace Spa24H_Evo
                   }
                   else
                   {
-                    newLap.inHour = newLap.ToD.AddMilliseconds((double)(-configurazione.PitEntryCost * 1000));
+                    newLap.inHour = newLap.ToD.AddMilliseconds(-configurazione.PitEntryCost * 1000);
                   }
                 }
                 // A typed out hour splits the lap. pitOutLoss is the part before leaving the pits.
@@ -710,9 +707,8 @@ namespace Spa24H_Evo
                   {
                     newLap.outHour = newLap.outHour.AddDays(-1.0);
                   }
-                  int laptime = newLap.laptime;
                   TimeSpan diff = newLap.ToD - newLap.outHour;
-                  pitOutLoss = (laptime - (int)diff.TotalMilliseconds);
+                  pitOutLoss = (newLap.laptime - (int)diff.TotalMilliseconds);
                 }
                 // The previous lap was a pit lap, so this is an outlap and the stint restarts.
                 // Without an out hour, the out hour is worked back from ToD minus stintTime.
@@ -722,7 +718,7 @@ namespace Spa24H_Evo
                   if (outHourTextBox.Text.Equals("0:00:00"))
                   {
                     newLap.stintTime = newLap.laptime - pitInLoss - pitOutLoss;
-                    newLap.outHour = newLap.ToD.AddMilliseconds((double)(-newLap.stintTime));
+                    newLap.outHour = newLap.ToD.AddMilliseconds(-newLap.stintTime);
                     newLap.pilota.actualDrivTime = newLap.pilota.actualDrivTime + newLap.laptime - pitInLoss - pitOutLoss;
                     newLap.TotDrivTimeNow = newLap.pilota.actualDrivTime;
                   }
@@ -758,7 +754,7 @@ namespace Spa24H_Evo
               {
                 int pitInLoss = 0;
                 newLap.totTime = newLap.laptime;
-                newLap.ToD = configurazione.oraStart.AddMilliseconds((double)newLap.totTime);
+                newLap.ToD = configurazione.oraStart.AddMilliseconds(newLap.totTime);
                 if ((newLap.status & 1) == 1)
                 {
                   pitInLoss = configurazione.PitEntryCost * 1000;
@@ -774,7 +770,7 @@ namespace Spa24H_Evo
                   }
                   else
                   {
-                    newLap.inHour = newLap.ToD.AddMilliseconds((double)(-configurazione.PitEntryCost * 1000));
+                    newLap.inHour = newLap.ToD.AddMilliseconds(-configurazione.PitEntryCost * 1000);
                   }
                 }
                 if (!inHourTextBox.Text.Equals("0:00:00") && newLap.inHour.TimeOfDay > newLap.ToD.TimeOfDay)
@@ -861,8 +857,7 @@ namespace Spa24H_Evo
               // gives 47.
               if (editedLap.magicRealConfirmed && editedLap.magicReal != 0.0)
               {
-                double cons = 0.0;
-                cons = realCons(prevLap.pilotaDopoPit, editedLap, listaGiri);
+                double cons = realCons(prevLap.pilotaDopoPit, editedLap, listaGiri);
                 if (prevLap.magicRealConfirmed && prevLap.magicReal != 0.0)
                 {
                   editedLap.fuelNow = prevLap.fuelNow - cons + (prevLap.magicReal + cons - editedLap.magicReal);
@@ -942,9 +937,8 @@ namespace Spa24H_Evo
             {
               driverAttuale2.actualDrivTime = 0;
             }
-            Lap lapToFill = editedLap;
             TimeSpan timeSpan = TimeSpan.Parse(laptimeMaskedTextBox1.Text);
-            lapToFill.laptime = (int)timeSpan.TotalMilliseconds;
+            editedLap.laptime = (int)timeSpan.TotalMilliseconds;
             editedLap.pilota = driverAttuale;
             editedLap.pilotaDopoPit = driverAttuale2;
             // When the reading is not confirmed, fuelNow is the stored value.
@@ -971,7 +965,7 @@ namespace Spa24H_Evo
             if (prevLap != null)
             {
               int pitInLoss = 0;
-              int pitOutLoss = (int)((configurazione.PitCost + prevLap.refuelingTime + (double)(Convert.ToInt32(prevLap.tyreChange) * configurazione.TyresChangeTime)) * 1000.0);
+              int pitOutLoss = (int)((configurazione.PitCost + prevLap.refuelingTime + Convert.ToInt32(prevLap.tyreChange) * configurazione.TyresChangeTime) * 1000.0);
               // The default in-loss depends on the pit flag, but a typed in hour below replaces it
               // even on a non-pit lap.
               if ((editedLap.status & 1) == 1)
@@ -983,7 +977,7 @@ namespace Spa24H_Evo
               // unchanged.
               if (configurazione.oraStart.Year != 1)
               {
-                editedLap.ToD = configurazione.oraStart.AddMilliseconds((double)editedLap.totTime);
+                editedLap.ToD = configurazione.oraStart.AddMilliseconds(editedLap.totTime);
               }
               if (!inHourTextBox.Text.Equals("0:00:00"))
               {
@@ -1002,9 +996,8 @@ namespace Spa24H_Evo
                 {
                   editedLap.outHour = editedLap.outHour.AddDays(-1.0);
                 }
-                int laptime = editedLap.laptime;
                 TimeSpan diff = editedLap.ToD - editedLap.outHour;
-                pitOutLoss = (laptime - (int)diff.TotalMilliseconds);
+                pitOutLoss = (editedLap.laptime - (int)diff.TotalMilliseconds);
               }
               if ((prevLap.status & 1) == 1)
               {
@@ -1035,7 +1028,7 @@ namespace Spa24H_Evo
               // The lap at index 0 is renumbered as lap 1.
               editedLap.lapNumber = 1;
               editedLap.totTime = editedLap.laptime;
-              editedLap.ToD = configurazione.oraStart.AddMilliseconds((double)editedLap.totTime);
+              editedLap.ToD = configurazione.oraStart.AddMilliseconds(editedLap.totTime);
               if ((editedLap.status & 1) == 1)
               {
                 pitInLoss = configurazione.PitEntryCost * 1000;
@@ -1051,7 +1044,7 @@ namespace Spa24H_Evo
                 }
                 else
                 {
-                  editedLap.inHour = editedLap.ToD.AddMilliseconds((double)(-configurazione.PitEntryCost * 1000));
+                  editedLap.inHour = editedLap.ToD.AddMilliseconds(-configurazione.PitEntryCost * 1000);
                 }
               }
               if (!inHourTextBox.Text.Equals("0:00:00") && editedLap.inHour.TimeOfDay > editedLap.ToD.TimeOfDay)
@@ -1175,9 +1168,7 @@ namespace Spa24H_Evo
     /// </summary>
     private bool checkValuesValidity2(string s)
     {
-      TimeSpan time;
-      CultureInfo provider = CultureInfo.InvariantCulture;
-      if (TimeSpan.TryParseExact(s, "hh\\"+timeSep+"mm\\"+timeSep+"ss\\"+decSep+"fff", provider, out time))
+      if (TimeSpan.TryParseExact(s, "hh\\"+timeSep+"mm\\"+timeSep+"ss\\"+decSep+"fff", CultureInfo.InvariantCulture, out _))
       {
         return true;
       }
