@@ -74,10 +74,10 @@ namespace Spa24H_Evo
         RectangleF rect;
 
         /// <summary>
-        /// 511 = 500 + 11, so every float of one axis block fits.
+        /// Every float of one axis block fits.
         /// </summary>
-        double[] xMap = new double[511];
-        double[] yMap = new double[511];
+        double[] xMap = new double[DIMMARELLIARTAX3 + CAMPIDASALTAREARTAX3];
+        double[] yMap = new double[DIMMARELLIARTAX3 + CAMPIDASALTAREARTAX3];
 
         private string TrackFile = "";
 
@@ -557,13 +557,10 @@ namespace Spa24H_Evo
             this.MaxEdY = -100000;
             this.MinEdY = 1000000;
 
-            int DIMMARELLIARTAX3 = 500;
-            int CAMPIDASALTAREARTAX3 = 11;
-
-            float[] Data1 = new float[500];
-            float[] Data2 = new float[500];
-            float[] Data1C = new float[500];
-            float[] Data2C = new float[500];
+            float[] Data1 = new float[DIMMARELLIARTAX3];
+            float[] Data2 = new float[DIMMARELLIARTAX3];
+            float[] Data1C = new float[DIMMARELLIARTAX3];
+            float[] Data2C = new float[DIMMARELLIARTAX3];
 
             float[] xInterp = new float[INTERPLENGTH];
             float[] yInterp = new float[INTERPLENGTH];
@@ -592,7 +589,7 @@ namespace Spa24H_Evo
                 {
                     Y = BitConverter.ToSingle(br.ReadBytes(4), 0);
 
-                    if (i < 500)
+                    if (i < DIMMARELLIARTAX3)
                     {
                         if (fileName.Contains("GPS"))
                         {
@@ -617,7 +614,7 @@ namespace Spa24H_Evo
                 {
                     X = BitConverter.ToSingle(br.ReadBytes(4), 0);
 
-                    if (i < 500)
+                    if (i < DIMMARELLIARTAX3)
                     {
                         if (fileName.Contains("GPS"))
                         {
@@ -656,7 +653,7 @@ namespace Spa24H_Evo
                 this.MinEdY = +1000000;
 
                 // Set settings track rotation
-                for (i = 0; i < 500; i++)
+                for (i = 0; i < DIMMARELLIARTAX3; i++)
                 {
                     // Rotation about the origin by angolo degrees: x' = x cos - y sin, y' = x sin
                     // + y cos. At 90°, (1, 0) becomes (0, 1) before the offsets are added.
@@ -864,16 +861,15 @@ namespace Spa24H_Evo
 
         private void Track_KeyDown(object sender, KeyEventArgs e)
         {
-            // 187 and 189 are the Windows virtual-key codes for the main keyboard's plus and minus
-            // keys.
+            // The main keyboard's plus and minus keys.
             // KeyPress would change the size once more for the same key, so it is not raised.
-            if (e.KeyValue == 187)
+            if (e.KeyCode == Keys.Oemplus)
             {
                 e.SuppressKeyPress = true;
                 pallaWidth += 10;
                 pallaHeight += 10;
             }
-            if (e.KeyValue == 189)
+            if (e.KeyCode == Keys.OemMinus)
             {
                 e.SuppressKeyPress = true;
                 if (pallaWidth > 60)
