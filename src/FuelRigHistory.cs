@@ -90,8 +90,8 @@ namespace Spa24H_Evo
         /// </summary>
         void interpolation()
         {
-            double[] val = new double[fuelGridView.Rows.Count];
-            double[] amo = new double[fuelGridView.Rows.Count];
+            double[] amounts = new double[fuelGridView.Rows.Count];
+            double[] times = new double[fuelGridView.Rows.Count];
             int contatore = 0;
             foreach (GridViewRowInfo row in fuelGridView.Rows)
             {
@@ -101,19 +101,19 @@ namespace Spa24H_Evo
                     // Litres per second, rounded to 2 places, e.g. 60 / 12.5 = 4.80. The casts
                     // need the decimal columns to hold decimals.
                     row.Cells[2].Value = Math.Round((decimal)row.Cells[0].Value / (decimal)row.Cells[1].Value, 2); //litri <- secondi
-                    val[contatore] = Convert.ToDouble(row.Cells[0].Value);
-                    amo[contatore] = Convert.ToDouble(row.Cells[1].Value);
+                    amounts[contatore] = Convert.ToDouble(row.Cells[0].Value);
+                    times[contatore] = Convert.ToDouble(row.Cells[1].Value);
                     contatore++;
                 }
             }
             // Only the filled rows are points, for the fits and the saved history.
-            Array.Resize(ref val, contatore);
-            Array.Resize(ref amo, contatore);
+            Array.Resize(ref amounts, contatore);
+            Array.Resize(ref times, contatore);
                 ///////// Interpolazione lineare
 
-                if (val.Length > 1)
+                if (amounts.Length > 1)
                 {
-                    Tuple<double, double> p = MathNet.Numerics.Fit.Line(val, amo);
+                    Tuple<double, double> p = MathNet.Numerics.Fit.Line(amounts, times);
                     double a = Math.Round(p.Item1, 3);
                     double b = Math.Round(p.Item2, 3);
                     Settings.Default.linSlope = b;
@@ -142,12 +142,12 @@ namespace Spa24H_Evo
                 }
                 /////////// Interpolazione Polinomiale
 
-                if (val.Length > 2)
+                if (amounts.Length > 2)
                 {
                     string cnt = "";
                     // The coefficients come back in ascending power order: z[0] is the constant,
                     // z[1] the linear term and z[2] the squared term.
-                    double[] z = MathNet.Numerics.Fit.Polynomial(val, amo, 2, MathNet.Numerics.LinearRegression.DirectRegressionMethod.QR);
+                    double[] z = MathNet.Numerics.Fit.Polynomial(amounts, times, 2, MathNet.Numerics.LinearRegression.DirectRegressionMethod.QR);
                     double rnd = Math.Round(z[2], 3);
                     cnt = rnd.ToString() + "*x^2 ";
                     if (Math.Round(z[1], 3) > 0)
@@ -182,10 +182,10 @@ namespace Spa24H_Evo
                 string strAmounts = "";
                 string strTime = "";
                 contatore = 0;
-                foreach (double a in val)
+                foreach (double a in amounts)
                 {
                     strAmounts = strAmounts + a.ToString() + ";";
-                    strTime = strTime + amo[contatore].ToString() + ";";
+                    strTime = strTime + times[contatore].ToString() + ";";
                     contatore++;
                 }
 
@@ -229,7 +229,7 @@ namespace Spa24H_Evo
             if (e.ColumnIndex == 0 && e.RowIndex != -1)
             {
                 if (fuelGridView.Rows[e.RowIndex].Cells[1].Value != null)
-                { //val è la quantità, amo è la durata del rifornimento
+                { //amounts è la quantità, times è la durata del rifornimento
                     interpolation();
                 }
             }
