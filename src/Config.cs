@@ -222,7 +222,7 @@ namespace Spa24H_Evo
                     s = "00" + timeSep + bb;
                     // The result is not checked. On failure TryParse sets b to zero, so bestLap
                     // becomes 0.
-                    bool res = TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out b);
+                    TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out b);
                     pil.bestLap = (int)b.TotalMilliseconds;
                     myStr = "DrivCons" + i.ToString();
                     pil.driverCons = Convert.ToDouble(MyIni.GetKeyValue("DriversTableData", myStr), CultureInfo.InvariantCulture);
@@ -240,7 +240,7 @@ namespace Spa24H_Evo
                     }
                     else
                     {
-                        res = TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out b);
+                        TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out b);
                         // TotalMilliseconds is cast to int. Durations up to about 24.8 days fit,
                         // so a full day does too.
                         pil.maxStintTime = (int)b.TotalMilliseconds;
@@ -254,7 +254,7 @@ namespace Spa24H_Evo
                     }
                     else
                     {
-                        res = TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out b);
+                        TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out b);
                         pil.minStintTime = (int)b.TotalMilliseconds;
 
                     }
@@ -266,7 +266,7 @@ namespace Spa24H_Evo
                     }
                     else
                     {
-                        res = TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out b);
+                        TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out b);
                         pil.maxDrivingTime = (int)b.TotalMilliseconds;
 
                     }
@@ -278,7 +278,7 @@ namespace Spa24H_Evo
                     }
                     else
                     {
-                        res = TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out b);
+                        TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out b);
                         pil.minDrivingTime = (int)b.TotalMilliseconds;
 
                     }
@@ -290,7 +290,7 @@ namespace Spa24H_Evo
                     }
                     else
                     {
-                        res = TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out b);
+                        TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out b);
                         pil.minRestTime = (int)b.TotalMilliseconds;
 
                     }

@@ -89,7 +89,7 @@ namespace Spa24H_Evo
             CheckBoxState state;
             // Checked only when the Value property is true. The value and formattedValue arguments
             // do not affect the drawn state.
-            bool isChecked = System.Convert.ToBoolean(Value) && System.Convert.ToBoolean(Value);
+            bool isChecked = Value;
             if (this.enabled && isChecked) state = CheckBoxState.CheckedNormal;
             else if (this.enabled && !isChecked) state = CheckBoxState.UncheckedNormal;
             else if (!this.enabled && isChecked) state = CheckBoxState.CheckedDisabled;

@@ -498,7 +498,6 @@ namespace Spa24H_Evo
                 int max=0;
                 int competitor = this.configurazione.Competitors[indiceColonna / 3];
                 max = configurazione.CompetitorsStints[indiceColonna / 3];
-                int indiceDati = indiceColonna ;
                 int counter = 1;
 
                 // The writes below would otherwise raise CellValueChanged and recalculate again
@@ -511,15 +510,15 @@ namespace Spa24H_Evo
                 {
                     for (int i = indiceGiro+1; i < this.dataGridView1.Rows.Count; i++)
                     {
-                        this.dataGridView1.Rows[i].Cells["competDriver" + indiceDati.ToString()].Value = false;
-                        this.dataGridView1.Rows[i].Cells["competTyres" + indiceDati.ToString()].Value = false;
+                        this.dataGridView1.Rows[i].Cells["competDriver" + indiceColonna.ToString()].Value = false;
+                        this.dataGridView1.Rows[i].Cells["competTyres" + indiceColonna.ToString()].Value = false;
                         if (counter % max == 0)
                         {
-                            this.dataGridView1.Rows[i].Cells["competFuel" + indiceDati.ToString()].Value = true;
+                            this.dataGridView1.Rows[i].Cells["competFuel" + indiceColonna.ToString()].Value = true;
                         }
                         else
                         {
-                            this.dataGridView1.Rows[i].Cells["competFuel" + indiceDati.ToString()].Value = false;
+                            this.dataGridView1.Rows[i].Cells["competFuel" + indiceColonna.ToString()].Value = false;
                         }
                         counter++;
                     }
@@ -531,12 +530,11 @@ namespace Spa24H_Evo
         {
             List<int> listaSoste = new List<int>();
 
-            int nColonna = indiceColonna;
             foreach (Telerik.WinControls.UI.GridViewRowInfo riga in this.dataGridView1.Rows)
             {
                 // Convert.ToBoolean counts a null cell as unchecked. Laps are stored 1-based to
                 // match Update.
-                if (Convert.ToBoolean(riga.Cells["competFuel" + nColonna.ToString()].Value))
+                if (Convert.ToBoolean(riga.Cells["competFuel" + indiceColonna.ToString()].Value))
                 {
                     listaSoste.Add(riga.Index + 1);
                 }

@@ -54,7 +54,7 @@ namespace Spa24H_Evo
                 
                 try
                 {
-                    string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), $@"CalvaLor\");
+                    string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"CalvaLor\");
 
                     string[] directories = Directory.GetDirectories(folder, "Spa24H_Evo*.*");
                     
