@@ -489,7 +489,7 @@ namespace Spa24H_Evo
       laptimeMaskedTextBox1.Validated -= laptimeMaskedTextBox1_Validated;
       laptimeMaskedTextBox1.Validating += laptimeMaskedTextBox1_Validating;
       laptimeMaskedTextBox1.Validated += laptimeMaskedTextBox1_Validated;
-      if (checkValuesValidity2(laptimeMaskedTextBox1.Text))
+      if (checkLaptimeValidity(laptimeMaskedTextBox1.Text))
       {
         // An all-zero laptime is handled as Cancel.
         if (laptimeMaskedTextBox1.Text.Equals("00:00:00.000"))
@@ -555,7 +555,7 @@ namespace Spa24H_Evo
             else
             {
               Driver driverAttuale = new Driver();
-              Driver driverAttuale2 = new Driver();
+              Driver driverDopoPit = new Driver();
               Lap lastRealLap = listaGiri.FindLast((Lap o) => !o.predicted);
               // pilota is the driver at the lap start and pilotaDopoPit the driver after the pit.
               // On a pit lap the start driver is the previous after-pit driver. Before any real
@@ -566,12 +566,12 @@ namespace Spa24H_Evo
                 if ((newLap.status & 1) == 1)
                 {
                   driverAttuale = configurazione.listaPiloti.Find((Driver d) => d.driverName == lastRealLap.pilotaDopoPit.driverName);
-                  driverAttuale2 = configurazione.listaPiloti.Find((Driver d) => d.driverName == driverComboBox.Text);
+                  driverDopoPit = configurazione.listaPiloti.Find((Driver d) => d.driverName == driverComboBox.Text);
                 }
                 else
                 {
                   driverAttuale = configurazione.listaPiloti.Find((Driver d) => d.driverName == driverComboBox.Text);
-                  driverAttuale2 = configurazione.listaPiloti.Find((Driver d) => d.driverName == driverComboBox.Text);
+                  driverDopoPit = configurazione.listaPiloti.Find((Driver d) => d.driverName == driverComboBox.Text);
                 }
               }
               else if ((newLap.status & 1) == 1)
@@ -581,7 +581,7 @@ namespace Spa24H_Evo
                   if (p.drivStart)
                     driverAttuale = p;
                 }
-                driverAttuale2 = configurazione.listaPiloti.Find((Driver d) => d.driverName == driverComboBox.Text);
+                driverDopoPit = configurazione.listaPiloti.Find((Driver d) => d.driverName == driverComboBox.Text);
               }
               else
               {
@@ -590,12 +590,12 @@ namespace Spa24H_Evo
                   if (p.drivStart)
                   {
                     driverAttuale = p;
-                    driverAttuale2 = p;
+                    driverDopoPit = p;
                   }
                 }
               }
               newLap.pilota = driverAttuale;
-              newLap.pilotaDopoPit = driverAttuale2;
+              newLap.pilotaDopoPit = driverDopoPit;
               // magicPred is the predicted cumulative reading. With no predicted lap, it
               // extrapolates from the last real lap plus its driver's consumption, which needs at
               // least one real lap.
@@ -893,7 +893,7 @@ namespace Spa24H_Evo
             TimeSpan outTime;
             TimeSpan.TryParseExact(outText, "h\\"+ timeSep + "mm\\" + timeSep + "ss", null, out outTime);
             Driver driverAttuale = new Driver();
-            Driver driverAttuale2 = new Driver();
+            Driver driverDopoPit = new Driver();
             // Found by lap number, while prevLap above is found by list position. On a non-pit lap
             // the stored after-pit driver is kept.
             Lap lapBefore = listaGiri.FindLast((Lap o) => o.lapNumber < editedLap.lapNumber);
@@ -902,12 +902,12 @@ namespace Spa24H_Evo
               if ((editedLap.status & 1) == 1)
               {
                 driverAttuale = configurazione.listaPiloti.Find((Driver d) => d.driverName == lapBefore.pilotaDopoPit.driverName);
-                driverAttuale2 = configurazione.listaPiloti.Find((Driver d) => d.driverName == driverComboBox.Text);
+                driverDopoPit = configurazione.listaPiloti.Find((Driver d) => d.driverName == driverComboBox.Text);
               }
               else
               {
                 driverAttuale = configurazione.listaPiloti.Find((Driver d) => d.driverName == driverComboBox.Text);
-                driverAttuale2 = configurazione.listaPiloti.Find((Driver d) => d.driverName == editedLap.pilotaDopoPit.driverName);
+                driverDopoPit = configurazione.listaPiloti.Find((Driver d) => d.driverName == editedLap.pilotaDopoPit.driverName);
               }
             }
             else
@@ -919,28 +919,28 @@ namespace Spa24H_Evo
                   driverAttuale = p;
                   if ((editedLap.status & 1) == 1)
                   {
-                    driverAttuale2 = configurazione.listaPiloti.Find((Driver a) => a.driverName == driverComboBox.Text);
+                    driverDopoPit = configurazione.listaPiloti.Find((Driver a) => a.driverName == driverComboBox.Text);
                   }
                   else
                   {
-                    driverAttuale2 = p;
+                    driverDopoPit = p;
                   }
                 }
               }
             }
-            Lap nextDriverPrevLap = listaGiri.FindLast((Lap o) => o.lapNumber < editedLap.lapNumber && o.pilota.driverName.Equals(driverAttuale2.driverName));
+            Lap nextDriverPrevLap = listaGiri.FindLast((Lap o) => o.lapNumber < editedLap.lapNumber && o.pilota.driverName.Equals(driverDopoPit.driverName));
             if (nextDriverPrevLap != null)
             {
-              driverAttuale2.actualDrivTime = nextDriverPrevLap.pilota.actualDrivTime;
+              driverDopoPit.actualDrivTime = nextDriverPrevLap.pilota.actualDrivTime;
             }
             else
             {
-              driverAttuale2.actualDrivTime = 0;
+              driverDopoPit.actualDrivTime = 0;
             }
             TimeSpan timeSpan = TimeSpan.Parse(laptimeMaskedTextBox1.Text);
             editedLap.laptime = (int)timeSpan.TotalMilliseconds;
             editedLap.pilota = driverAttuale;
-            editedLap.pilotaDopoPit = driverAttuale2;
+            editedLap.pilotaDopoPit = driverDopoPit;
             // When the reading is not confirmed, fuelNow is the stored value.
             if (fullServiceCheckBox.Checked)
             {
@@ -1013,7 +1013,7 @@ namespace Spa24H_Evo
               }
               // This compares this lap's start and after-pit drivers, not the previous lap's
               // driver as when adding.
-              if (driverAttuale.driverName != driverAttuale2.driverName)
+              if (driverAttuale.driverName != driverDopoPit.driverName)
               {
                 editedLap.driverStints = 1;
               }
@@ -1166,7 +1166,7 @@ namespace Spa24H_Evo
     /// <summary>
     /// The format needs two-digit hours, hh:mm:ss.fff, with the separators escaped.
     /// </summary>
-    private bool checkValuesValidity2(string s)
+    private bool checkLaptimeValidity(string s)
     {
       if (TimeSpan.TryParseExact(s, "hh\\"+timeSep+"mm\\"+timeSep+"ss\\"+decSep+"fff", CultureInfo.InvariantCulture, out _))
       {
@@ -1185,7 +1185,7 @@ namespace Spa24H_Evo
     {
       if (string.IsNullOrEmpty(laptimeMaskedTextBox1.Text))
         return;
-      if (!checkValuesValidity2(laptimeMaskedTextBox1.Text))
+      if (!checkLaptimeValidity(laptimeMaskedTextBox1.Text))
       {
         errorProvider1.SetError(laptimeMaskedTextBox1, "Text has not a valid format! Must be hh"+timeSep+"mm"+timeSep+"ss"+decSep+"fff");
         e.Cancel = true;
