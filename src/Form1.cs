@@ -168,6 +168,8 @@ namespace Spa24H_Evo
 
         private void lapsGridView_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
+            if (e.RowIndex >= listaGiri.Count)
+                return;
             Lap giro = listaGiri[e.RowIndex];
             switch (e.ColumnIndex)
             {

@@ -80,6 +80,15 @@ namespace Spa24H_Evo.Tests
             Assert.Equal(0, laps[pit].status & 1);
             Assert.True(laps[pit].predictedEdit);
             Assert.Equal(1, laps[pit + 1].status & 1);
+
+            // A slower lap shortens the race while the grid still shows its last rows.
+            DataGridView grid = Find<DataGridView>(form, "lapsGridView");
+            grid.RowCount = laps.Count;
+            grid.CurrentCell = grid.Rows[grid.RowCount - 1].Cells[0];
+            EnterLap(false, false, 1, d => Find<RadMaskedEditBox>(d, "laptimeMaskedTextBox1").Text = "00:02:59.000");
+            Assert.True(laps.Count < grid.RowCount);
+            grid.Refresh();
+            Assert.False(form.IsDisposed);
         }
 
         [Fact]
